@@ -18,7 +18,7 @@ Application.onLoad = scene =>
     if (scene == "menu")
     {
         new GameObject("menu").AddComponent<playbutton>();
-        if (GameObject.Find("music") == null) new GameObject("music").AddComponent<AudioSource>().gameObject.AddComponent<audiostart>();
+        new GameObject("music").AddComponent<AudioSource>().gameObject.AddComponent<audiostart>();
         return;
     }
     Make("ground", 22, -1, 56, 2, false);
@@ -42,7 +42,7 @@ Application.onLoad = scene =>
 
 SceneManager.LoadScene("menu");
 Application.Frame(); // loads the menu
-Application.Frame(); // its first frame: the music starts
+Application.Frame(); // its first frame starts the music
 for (string line; (line = Console.ReadLine()) != null;)
 {
     var keys = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);

@@ -1,4 +1,4 @@
-// A stand-in for the Unity engine, which is not rebuilt here: only what the scripts and the host example call.
+// A stand-in for the Unity engine, which is not rebuilt: only what the scripts and the host example call.
 using System.Reflection;
 
 namespace UnityEngine;
@@ -53,7 +53,7 @@ public class Component
     public static void DontDestroyOnLoad(GameObject o) => o.kept = true;
     public static void Destroy(GameObject o) { o.destroyed = true; GameObject.all.Remove(o); }
 
-    // Sends a message by name, whatever the method's access.
+    // Sends a message by name, even to a private method.
     internal void Send(string message, params object[] args) =>
         GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, args);
 }

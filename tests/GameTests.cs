@@ -3,7 +3,7 @@ using Xunit;
 
 public class GameTests
 {
-    // Plays the host example from typed lines and reads the lines that it prints.
+    // Plays the host from typed lines and reads what it prints.
     static string[] Play(params string[] lines)
     {
         var host = Process.Start(new ProcessStartInfo("dotnet", "example.dll") { RedirectStandardInput = true, RedirectStandardOutput = true });
@@ -89,8 +89,8 @@ public class GameTests
     [Fact]
     public void TheMusicStartsInTheMenuAndKeepsPlayingThroughLoads()
     {
-        var lines = Play("click play", "30 d", "escape", "click tutorial", "r");
-        Assert.Equal("started", lines[0]);
+        var lines = Play("click play", "escape", "click tutorial", "r");
+        Assert.Single(lines, "started");
         Assert.All(lines[1..], line => Assert.EndsWith("music on", line));
     }
 }

@@ -2,6 +2,7 @@ using UnityEngine;
 
 public class audiostart : MonoBehaviour
 {
+    static audiostart playing;
     AudioSource audiodata;
     // Start is called before the first frame update
     void Start()
@@ -18,6 +19,8 @@ public class audiostart : MonoBehaviour
     }
     private void Awake()
     {
+        if (playing != null) { Destroy(gameObject); return; }
+        playing = this;
         DontDestroyOnLoad(gameObject);
     }
 }
