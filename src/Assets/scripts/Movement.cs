@@ -30,16 +30,14 @@ public class Movement : MonoBehaviour
         }
         if(Input.GetKey(KeyCode.A))
         {  
-            Vector2 velocity1velocity = (Vector2) rb.velocity;
-            if(velocity1velocity.sqrMagnitude < maxspeed)
+            if(rb.velocity.sqrMagnitude < maxspeed)
             {
             rb.AddForce(Vector2.left * force);
             }
         }
         if(Input.GetKey(KeyCode.D))
         {  
-            Vector2 velocity1velocity = (Vector2) rb.velocity;
-            if(velocity1velocity.sqrMagnitude < maxspeed)
+            if(rb.velocity.sqrMagnitude < maxspeed)
             {
             rb.AddForce(Vector2.right * force);
             }
